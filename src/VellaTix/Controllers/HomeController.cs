@@ -41,7 +41,7 @@ public ActionResult IpGet(string IpValue)
 {
     Item item = new Item();
 
-    String Url = "https://ipwhois.app/json/" + IpValue;
+    String Url = (Environment.GetEnvironmentVariable("IPWHOIS_URL") ?? "https://ipwhois.app/json/") + IpValue;
 
     HttpWebRequest webRequest = null;
     HttpWebResponse webResponse = null;
