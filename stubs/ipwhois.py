@@ -10,8 +10,9 @@ class Handler(BaseHTTPRequestHandler):
         ip = self.path[len('/json/'):]
         answer = {'ip': ip, 'success': False}
         try:
+            address = ipaddress.ip_address(ip)
             for row in rows:
-                if ipaddress.ip_address(ip) in ipaddress.ip_network(row['network']):
+                if address in ipaddress.ip_network(row['network']):
                     answer = dict(row, ip=ip, success=True,
                                   latitude=float(row['latitude']), longitude=float(row['longitude']))
                     del answer['network']
